@@ -323,9 +323,11 @@ namespace norreno
                     tx_lx = "MODBUS";
                     break;
                 case "DTS820830":
+                case "DTM820830":
                     tx_lx = "MODBUS";
                     break;
                 case "DTS830B":
+                case "DTM830B":
                     tx_lx = "MODBUS";
                     break;
                 case "DTS863":
