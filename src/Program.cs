@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net.Sockets;
 using System.IO.Ports;
 
@@ -2516,6 +2517,100 @@ namespace norreno
         {
             int index = _Resource >> _Mask;
             return index = (index & 1);
+        }
+    }
+
+    /// <summary>
+    /// Starts the driver: "read" sends yb_cm's request to a meter and prints the address, the
+    /// reading and the VALUES rows of its reply; "relay" sends yb_kz_cm's frame and prints the
+    /// reply. A connection is host:port over TCP, or else a serial port name with an optional
+    /// ",baud".
+    /// </summary>
+    class Program
+    {
+        public static int Main(string[] args)
+        {
+            yibiao_dirver yb = new yibiao_dirver();
+            if (args.Length == 6 && args[0] == "relay")
+            {
+                Console.WriteLine(tx_fs(args[1], yb.yb_kz_cm(args[2], args[3], args[4], args[5])));
+                return 0;
+            }
+            if (args.Length < 6 || args[0] != "read")
+            {
+                Console.WriteLine("用法: read <连接> <型号> <地址> <寄存器> <个数> [ct] [pt]");
+                Console.WriteLine("      relay <连接> <型号> <地址> <继电器> <0|1>");
+                Console.WriteLine("连接: host:port 或 串口名[,波特率]");
+                return 1;
+            }
+            string tx_lx = yb.yb_lxcx(args[2]);
+            string ybds = tx_fs(args[1], yb.yb_cm(tx_lx, args[3], args[4], args[5]));
+            if (ybds == "")
+            {
+                Console.WriteLine("表具无应答");
+                return 1;
+            }
+            // yb_dz reads a DL/T645 address behind the FE wake-up bytes; the other decoders read
+            // the frame from its first 0x68.
+            string yb_id = yb.yb_dz(tx_lx, ybds);
+            while (tx_lx != "MODBUS" && ybds.StartsWith("FE"))
+                ybds = ybds.Substring(2);
+            if (!yb.yb_xy(tx_lx, ybds))
+            {
+                Console.WriteLine("校验失败: " + ybds);
+                return 1;
+            }
+            int ct = args.Length > 6 ? int.Parse(args[6]) : 1;
+            int pt = args.Length > 7 ? int.Parse(args[7]) : 1;
+            Console.WriteLine("地址: " + yb_id);
+            Console.WriteLine("电量: " + yb.yb_shuju(args[2], ybds).ToString("f2"));
+            Console.WriteLine(yb.yb_dyzl(args[2], ybds, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), yb_id, ct, pt));
+            return 0;
+        }
+
+        /// <summary>
+        /// Sends a hex frame and returns the reply as upper-case hex with no spaces: what arrives
+        /// within about a second, until the line is quiet for 100 ms or closes. "" when nothing came.
+        /// </summary>
+        static string tx_fs(string lj, string tx_str)
+        {
+            byte[] data = Convert.FromHexString(tx_str);
+            IDisposable tx_dk;
+            Stream st;
+            if (lj.Contains(':'))
+            {
+                string[] hp = lj.Split(':');
+                TcpClient tcp = new TcpClient(hp[0], int.Parse(hp[1]));
+                tx_dk = tcp;
+                st = tcp.GetStream();
+            }
+            else
+            {
+                string[] pb = lj.Split(',');
+                SerialPort sp = new SerialPort(pb[0], pb.Length > 1 ? int.Parse(pb[1]) : 9600, Parity.None, 8, StopBits.One);
+                sp.Open();
+                tx_dk = sp;
+                st = sp.BaseStream;
+            }
+            using (tx_dk)
+            {
+                st.Write(data, 0, data.Length);
+                MemoryStream rx = new MemoryStream();
+                byte[] buf = new byte[512];
+                int n;
+                st.ReadTimeout = 1000;
+                try
+                {
+                    while ((n = st.Read(buf, 0, buf.Length)) > 0)
+                    {
+                        rx.Write(buf, 0, n);
+                        st.ReadTimeout = 100;
+                    }
+                }
+                catch (IOException) { }
+                catch (TimeoutException) { }
+                return Convert.ToHexString(rx.ToArray());
+            }
         }
     }
 }
