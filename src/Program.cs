@@ -2523,8 +2523,8 @@ namespace norreno
     /// <summary>
     /// Starts the driver: "read" sends yb_cm's request to a meter and prints the address, the
     /// reading and the VALUES rows of its reply; "relay" sends yb_kz_cm's frame and prints the
-    /// reply. A connection is host:port over TCP, or else a serial port name with an optional
-    /// ",baud".
+    /// reply, or "表具无应答" when none came. A connection is host:port over TCP, or else a serial
+    /// port name with an optional ",baud".
     /// </summary>
     class Program
     {
@@ -2533,8 +2533,9 @@ namespace norreno
             yibiao_dirver yb = new yibiao_dirver();
             if (args.Length == 6 && args[0] == "relay")
             {
-                Console.WriteLine(tx_fs(args[1], yb.yb_kz_cm(args[2], args[3], args[4], args[5])));
-                return 0;
+                string fh = tx_fs(args[1], yb.yb_kz_cm(args[2], args[3], args[4], args[5]));
+                Console.WriteLine(fh == "" ? "表具无应答" : fh);
+                return fh == "" ? 1 : 0;
             }
             if (args.Length < 6 || args[0] != "read")
             {

@@ -82,12 +82,17 @@ public class ProgramTests
     }
 
     [Fact]
-    public void Relay_sends_the_coil_frame_and_prints_the_reply()
+    public void Relay_prints_the_reply_or_no_answer()
     {
         var got = Meter("0105000200FF2C4A", out string lj);
         var (rc, o) = Run("relay", lj, "DTM840B-ZC", "1", "3", "1");
         Assert.Equal(0, rc);
         Assert.Equal("0105000200FF2C4A", got.Result);
         Assert.Equal("0105000200FF2C4A", o.Trim());
+
+        Meter("", out lj);
+        (rc, o) = Run("relay", lj, "DTM840B", "1", "2", "1");
+        Assert.Equal(1, rc);
+        Assert.Equal("表具无应答", o.Trim());
     }
 }
