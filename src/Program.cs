@@ -2531,13 +2531,8 @@ namespace norreno
         public static int Main(string[] args)
         {
             yibiao_dirver yb = new yibiao_dirver();
-            if (args.Length == 6 && args[0] == "relay")
-            {
-                string fh = tx_fs(args[1], yb.yb_kz_cm(args[2], args[3], args[4], args[5]));
-                Console.WriteLine(fh == "" ? "表具无应答" : fh);
-                return fh == "" ? 1 : 0;
-            }
-            if (args.Length < 6 || args[0] != "read")
+            bool relay = args.Length == 6 && args[0] == "relay";
+            if (!relay && (args.Length < 6 || args[0] != "read"))
             {
                 Console.WriteLine("用法: read <连接> <型号> <地址> <寄存器> <个数> [ct] [pt]");
                 Console.WriteLine("      relay <连接> <型号> <地址> <继电器> <0|1>");
@@ -2545,11 +2540,16 @@ namespace norreno
                 return 1;
             }
             string tx_lx = yb.yb_lxcx(args[2]);
-            string ybds = tx_fs(args[1], yb.yb_cm(tx_lx, args[3], args[4], args[5]));
+            string ybds = tx_fs(args[1], relay ? yb.yb_kz_cm(args[2], args[3], args[4], args[5]) : yb.yb_cm(tx_lx, args[3], args[4], args[5]));
             if (ybds == "")
             {
                 Console.WriteLine("表具无应答");
                 return 1;
+            }
+            if (relay)
+            {
+                Console.WriteLine(ybds);
+                return 0;
             }
             // yb_dz reads a DL/T645 address behind the FE wake-up bytes; the other decoders read
             // the frame from its first 0x68.
