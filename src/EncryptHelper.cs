@@ -22,12 +22,12 @@ namespace norreno
             byte[] _key = Encoding.UTF8.GetBytes(_aeskey);
             byte[] _source = Encoding.UTF8.GetBytes(value);
 
-            RijndaelManaged rijndaelManaged = new RijndaelManaged();
+            using RijndaelManaged rijndaelManaged = new RijndaelManaged();
             rijndaelManaged.Key = _key;
             rijndaelManaged.Mode = CipherMode.ECB;
             rijndaelManaged.Padding = PaddingMode.PKCS7;
 
-            ICryptoTransform cryptoTransform = rijndaelManaged.CreateEncryptor();
+            using ICryptoTransform cryptoTransform = rijndaelManaged.CreateEncryptor();
             byte[] _bt = cryptoTransform.TransformFinalBlock(_source, 0, _source.Length);
             return Convert.ToBase64String(_bt, 0, _bt.Length);
         }
@@ -46,12 +46,12 @@ namespace norreno
                 byte[] _key = Encoding.UTF8.GetBytes(_aeskey);
                 byte[] _source = Convert.FromBase64String(value);
 
-                RijndaelManaged rijndaelManaged = new RijndaelManaged();
+                using RijndaelManaged rijndaelManaged = new RijndaelManaged();
                 rijndaelManaged.Key = _key;
                 rijndaelManaged.Mode = CipherMode.ECB;
                 rijndaelManaged.Padding = PaddingMode.PKCS7;
 
-                ICryptoTransform cryptoTransform = rijndaelManaged.CreateDecryptor();
+                using ICryptoTransform cryptoTransform = rijndaelManaged.CreateDecryptor();
                 byte[] _bt = cryptoTransform.TransformFinalBlock(_source, 0, _source.Length);
                 return Encoding.UTF8.GetString(_bt);
             }
