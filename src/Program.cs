@@ -129,8 +129,7 @@ namespace norreno
                     tx_str = KZ_add + DAT;
 
                     byte[] tx_str_data = strToToHexByte(tx_str);
-                    byte[] crc = new byte[3];
-                    crc = crc16(tx_str_data);
+                    byte[] crc = crc16(tx_str_data);
                     CRC16 = ByteToString(crc);
                     // The returned frame can mix a lower-case address with the upper-case CRC.
                     // strToToHexByte parses either case.
@@ -179,8 +178,7 @@ namespace norreno
                     tx_str = KZ_add + DAT;
 
                     byte[] tx_str_data_ZC = strToToHexByte(tx_str);
-                    byte[] crc_ZC = new byte[3];
-                    crc_ZC = crc16(tx_str_data_ZC);
+                    byte[] crc_ZC = crc16(tx_str_data_ZC);
                     CRC16 = ByteToString(crc_ZC);
                     tx_str = tx_str + CRC16;
                     break;
@@ -228,7 +226,6 @@ namespace norreno
                     // The CRC covers the six bytes built so far and is appended as four
                     // characters, low byte first.
                     data = strToToHexByte(tx_str);
-                    crc = new byte[3];
                     crc = crc16(data);
                     CRC16 = ByteToString(crc);
                     tx_str = tx_str + CRC16;
@@ -244,7 +241,6 @@ namespace norreno
                     // inputs) instead of 03.
                     tx_str = tx_add + "02" + reg_add + reg_count;
                     data = strToToHexByte(tx_str);
-                    crc = new byte[3];
                     crc = crc16(data);
                     CRC16 = ByteToString(crc);
                     tx_str = tx_str + CRC16;
@@ -360,7 +356,6 @@ namespace norreno
             int length = 0;
             string modbus_db = "";
             string modbus_xy = "";
-            string xy_s = "";//DLT-645-1997校验算法
             int j = 0, i = 0, k = 0;
             string DLT645_xy;
             byte[] data;
@@ -376,7 +371,6 @@ namespace norreno
                     length = Convert.ToInt32(ybds.Substring(4, 2), 16) * 2 + 6;
                     modbus_db = ybds.Substring(0, length);
                     data = strToToHexByte(modbus_db);
-                    crc = new byte[3];
                     crc = crc16(data);
                     modbus_xy = ByteToString(crc);
                     // The computed CRC is upper case and low byte first, and == on strings is
@@ -529,7 +523,6 @@ namespace norreno
             // take ct and powers take ct*pt. Energies, THD, factors and temperatures take neither.
             string sql_shuzu = "";
 
-            string result;
             string yb_dl;
             string yb_dun;
             string yb_nan;
@@ -2134,8 +2127,8 @@ namespace norreno
                     int RLH_const = Convert.ToUInt16((ybds.Substring(292, 2)), 16);
                     // The higher bit is read first so the two-character string spells the field as
                     // written in binary: bit 1 then bit 0.
-                    int z_bit0 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 1)); //取得第1位
-                    int z_bit1 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 0)); //取得第0位 
+                    int z_bit0 = getIntegerSomeBit(RLH_const, 1); //取得第1位
+                    int z_bit1 = getIntegerSomeBit(RLH_const, 0); //取得第0位 
                     yb_bits = z_bit0.ToString() + z_bit1.ToString();
                     if (yb_bits == "01")
                     {
@@ -2161,8 +2154,8 @@ namespace norreno
                     }
 
                     // Channel 2 uses bits 3 and 2 and its value at characters 310-313.
-                    int z_bit2 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 3));  //取得第3位
-                    int z_bit3 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 2));  //取得第2位
+                    int z_bit2 = getIntegerSomeBit(RLH_const, 3);  //取得第3位
+                    int z_bit3 = getIntegerSomeBit(RLH_const, 2);  //取得第2位
                     yb_bits = z_bit2.ToString() + z_bit3.ToString();
                     if (yb_bits == "01")
                     {
@@ -2182,8 +2175,8 @@ namespace norreno
                     }
 
                     // Channel 3 uses bits 5 and 4 and its value at characters 314-317.
-                    int z_bit4 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 5));  //取得第5位
-                    int z_bit5 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 4));  //取得第4位
+                    int z_bit4 = getIntegerSomeBit(RLH_const, 5);  //取得第5位
+                    int z_bit5 = getIntegerSomeBit(RLH_const, 4);  //取得第4位
                     yb_bits = z_bit4.ToString() + z_bit5.ToString();
                     if (yb_bits == "01")
                     {
@@ -2202,8 +2195,8 @@ namespace norreno
                         sql_shuzu = sql_shuzu + ",('" + yb_id + "','" + time1 + "','" + yb_dl + "','" + yb_dun + "','" + yb_nan + "')";
                     }
                     // Channel 4 uses bits 7 and 6 and its value at characters 318-321.
-                    int z_bit6 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 7));  //取得第7位
-                    int z_bit7 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 6));  //取得第6位
+                    int z_bit6 = getIntegerSomeBit(RLH_const, 7);  //取得第7位
+                    int z_bit7 = getIntegerSomeBit(RLH_const, 6);  //取得第6位
                     yb_bits = z_bit6.ToString() + z_bit7.ToString();
                     if (yb_bits == "01")
                     {
@@ -2225,8 +2218,8 @@ namespace norreno
                     // RLH_const is reused for slave 2. Every slave 1 check above has already read
                     // it, so overwriting it here must stay after the last slave 1 channel.
                     RLH_const = Convert.ToUInt16((ybds.Substring(296, 2)), 16);
-                    int z2_bit0 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 1)); //取得第1位
-                    int z2_bit1 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 0)); //取得第0位 
+                    int z2_bit0 = getIntegerSomeBit(RLH_const, 1); //取得第1位
+                    int z2_bit1 = getIntegerSomeBit(RLH_const, 0); //取得第0位 
                     yb_bits = z2_bit0.ToString() + z2_bit1.ToString();
                     if (yb_bits == "01")
                     {
@@ -2247,8 +2240,8 @@ namespace norreno
                     }
 
                     // Slave 2 channel 2: bits 3 and 2, value at 326-329.
-                    int z2_bit2 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 3));  //取得第3位
-                    int z2_bit3 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 2));  //取得第2位
+                    int z2_bit2 = getIntegerSomeBit(RLH_const, 3);  //取得第3位
+                    int z2_bit3 = getIntegerSomeBit(RLH_const, 2);  //取得第2位
                     yb_bits = z2_bit2.ToString() + z2_bit3.ToString();
                     if (yb_bits == "01")
                     {
@@ -2268,8 +2261,8 @@ namespace norreno
                     }
 
                     // Slave 2 channel 3: bits 5 and 4, value at 330-333.
-                    int z2_bit4 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 5));  //取得第5位
-                    int z2_bit5 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 4));  //取得第4位
+                    int z2_bit4 = getIntegerSomeBit(RLH_const, 5);  //取得第5位
+                    int z2_bit5 = getIntegerSomeBit(RLH_const, 4);  //取得第4位
                     yb_bits = z2_bit4.ToString() + z2_bit5.ToString();
                     if (yb_bits == "01")
                     {
@@ -2288,8 +2281,8 @@ namespace norreno
                         sql_shuzu = sql_shuzu + ",('" + yb_id + "','" + time1 + "','" + yb_dl + "','" + yb_dun + "','" + yb_nan + "')";
                     }
                     // Slave 2 channel 4: bits 7 and 6, value at 334-337.
-                    int z2_bit6 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 7));  //取得第7位
-                    int z2_bit7 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 6));  //取得第6位
+                    int z2_bit6 = getIntegerSomeBit(RLH_const, 7);  //取得第7位
+                    int z2_bit7 = getIntegerSomeBit(RLH_const, 6);  //取得第6位
                     yb_bits = z2_bit6.ToString() + z2_bit7.ToString();
                     if (yb_bits == "01")
                     {
@@ -2310,8 +2303,8 @@ namespace norreno
 
                     // RLH_const is reused again for slave 3, after the last slave 2 check.
                     RLH_const = Convert.ToUInt16((ybds.Substring(300, 2)), 16);
-                    int z3_bit0 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 1)); //取得第1位
-                    int z3_bit1 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 0)); //取得第0位 
+                    int z3_bit0 = getIntegerSomeBit(RLH_const, 1); //取得第1位
+                    int z3_bit1 = getIntegerSomeBit(RLH_const, 0); //取得第0位 
                     yb_bits = z3_bit0.ToString() + z3_bit1.ToString();
                     if (yb_bits == "01")
                     {
@@ -2332,8 +2325,8 @@ namespace norreno
                     }
 
                     // Slave 3 channel 2: bits 3 and 2, value at 342-345.
-                    int z3_bit2 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 3));  //取得第3位
-                    int z3_bit3 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 2));  //取得第2位
+                    int z3_bit2 = getIntegerSomeBit(RLH_const, 3);  //取得第3位
+                    int z3_bit3 = getIntegerSomeBit(RLH_const, 2);  //取得第2位
                     yb_bits = z3_bit2.ToString() + z3_bit3.ToString();
                     if (yb_bits == "01")
                     {
@@ -2353,8 +2346,8 @@ namespace norreno
                     }
 
                     // Slave 3 channel 3: bits 5 and 4, value at 346-349.
-                    int z3_bit4 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 5));  //取得第5位
-                    int z3_bit5 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 4));  //取得第4位
+                    int z3_bit4 = getIntegerSomeBit(RLH_const, 5);  //取得第5位
+                    int z3_bit5 = getIntegerSomeBit(RLH_const, 4);  //取得第4位
                     yb_bits = z3_bit4.ToString() + z3_bit5.ToString();
                     if (yb_bits == "01")
                     {
@@ -2373,8 +2366,8 @@ namespace norreno
                         sql_shuzu = sql_shuzu + ",('" + yb_id + "','" + time1 + "','" + yb_dl + "','" + yb_dun + "','" + yb_nan + "')";
                     }
                     // Slave 3 channel 4: bits 7 and 6, value at 350-353.
-                    int z3_bit6 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 7));  //取得第7位
-                    int z3_bit7 = Convert.ToInt32(getIntegerSomeBit(RLH_const, 6));  //取得第6位
+                    int z3_bit6 = getIntegerSomeBit(RLH_const, 7);  //取得第7位
+                    int z3_bit7 = getIntegerSomeBit(RLH_const, 6);  //取得第6位
                     yb_bits = z3_bit6.ToString() + z3_bit7.ToString();
                     if (yb_bits == "01")
                     {
@@ -2429,8 +2422,7 @@ namespace norreno
 
                     break;
             }
-            result = sql_shuzu;
-            return result;
+            return sql_shuzu;
         }
         
         /// <summary>
@@ -2447,7 +2439,6 @@ namespace norreno
             // malformed string.
             if (data.Length == 0)
                 throw new Exception("调用CRC16校验算法,（低字节在前，高字节在后）时发生异常，异常信息：被校验的数组长度为0。");
-            byte[] buf = new byte[data.Length + 2];
             int _CRCREG = 0xFFFF;
             int _POLYNOM = 0xa001;
             for (byte i = 0; i < data.Length; i++)
@@ -2467,8 +2458,7 @@ namespace norreno
             }
             // Low byte first: a register ending at 0x0A84 gives { 0x84, 0x0A }, which ByteToString
             // prints as "840A" and callers append to the frame as-is.
-            buf = new byte[] { (byte)(_CRCREG & 0xFF), (byte)((_CRCREG >> 8)) };
-            return buf;
+            return new byte[] { (byte)(_CRCREG & 0xFF), (byte)(_CRCREG >> 8) };
         }
 
 
@@ -2515,8 +2505,7 @@ namespace norreno
         /// </summary>
         public static int getIntegerSomeBit(int _Resource, int _Mask)
         {
-            int index = _Resource >> _Mask;
-            return index = (index & 1);
+            return (_Resource >> _Mask) & 1;
         }
     }
 
