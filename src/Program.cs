@@ -128,11 +128,11 @@ namespace norreno
 
                     tx_str = KZ_add + DAT;
 
-                    byte[] tx_str_data = strToToHexByte(tx_str);
+                    byte[] tx_str_data = strToHexByte(tx_str);
                     byte[] crc = crc16(tx_str_data);
                     CRC16 = ByteToString(crc);
                     // The returned frame can mix a lower-case address with the upper-case CRC.
-                    // strToToHexByte parses either case.
+                    // strToHexByte parses either case.
                     tx_str = tx_str + CRC16;
                     break;
 
@@ -177,7 +177,7 @@ namespace norreno
 
                     tx_str = KZ_add + DAT;
 
-                    byte[] tx_str_data_ZC = strToToHexByte(tx_str);
+                    byte[] tx_str_data_ZC = strToHexByte(tx_str);
                     byte[] crc_ZC = crc16(tx_str_data_ZC);
                     CRC16 = ByteToString(crc_ZC);
                     tx_str = tx_str + CRC16;
@@ -192,7 +192,7 @@ namespace norreno
         /// and count arrive as decimal strings, and int.Parse throws on anything else. Any protocol
         /// name not handled gives "".
         /// </summary>
-        public string yb_cm(string yb_tx_lx, string yb_dz, string Reg_addess, string reg_shu)
+        public string yb_cm(string yb_tx_lx, string yb_dz, string Reg_address, string reg_shu)
         {//Modbus 指令和DLT645-1997指令
 
             string tx_add;
@@ -216,16 +216,16 @@ namespace norreno
                     // a register value above 65535, makes its field longer and shifts every later
                     // byte.
                     tx_add = string.Format("{0:X2}", int.Parse(yb_dz));
-                    reg_add = string.Format("{0:X4}", int.Parse(Reg_addess));
+                    reg_add = string.Format("{0:X4}", int.Parse(Reg_address));
                     reg_count = string.Format("{0:X4}", int.Parse(reg_shu));
 
                     // Address, function 03, register address, register count. Example: yb_dz "1",
-                    // Reg_addess "0" and reg_shu "1" give "010300000001". With the CRC appended
+                    // Reg_address "0" and reg_shu "1" give "010300000001". With the CRC appended
                     // this becomes "010300000001840A".
                     tx_str = tx_add + "03" + reg_add + reg_count;
                     // The CRC covers the six bytes built so far and is appended as four
                     // characters, low byte first.
-                    data = strToToHexByte(tx_str);
+                    data = strToHexByte(tx_str);
                     crc = crc16(data);
                     CRC16 = ByteToString(crc);
                     tx_str = tx_str + CRC16;
@@ -234,13 +234,13 @@ namespace norreno
 
                 case "UEM930-ZC":
                     tx_add = string.Format("{0:X2}", int.Parse(yb_dz));
-                    reg_add = string.Format("{0:X4}", int.Parse(Reg_addess));
+                    reg_add = string.Format("{0:X4}", int.Parse(Reg_address));
                     reg_count = string.Format("{0:X4}", int.Parse(reg_shu));
 
                     // Same layout as the MODBUS case, but with function code 02 (read discrete
                     // inputs) instead of 03.
                     tx_str = tx_add + "02" + reg_add + reg_count;
-                    data = strToToHexByte(tx_str);
+                    data = strToHexByte(tx_str);
                     crc = crc16(data);
                     CRC16 = ByteToString(crc);
                     tx_str = tx_str + CRC16;
@@ -370,7 +370,7 @@ namespace norreno
                     // the next 4 characters.
                     length = Convert.ToInt32(ybds.Substring(4, 2), 16) * 2 + 6;
                     modbus_db = ybds.Substring(0, length);
-                    data = strToToHexByte(modbus_db);
+                    data = strToHexByte(modbus_db);
                     crc = crc16(data);
                     modbus_xy = ByteToString(crc);
                     // The computed CRC is upper case and low byte first, and == on strings is
@@ -454,7 +454,7 @@ namespace norreno
         public double yb_shuju(string yb_xh, string ybds)
         {//获取从表具返回的数据
             string shuju;
-            double aa = 0.0;
+            double dushu = 0.0;
             switch (yb_xh)
             {
                 case "DTM734":
@@ -464,25 +464,25 @@ namespace norreno
                     // go first and 70-73 second. Example: registers "1234" then "0001" give
                     // 0x00011234 = 70196, times 0.1 = 7019.6.
                     shuju = ybds.Substring(74, 2) + ybds.Substring(76, 2) + ybds.Substring(70, 2) + ybds.Substring(72, 2);
-                    aa = Convert.ToUInt32(shuju, 16) * 0.1;
+                    dushu = Convert.ToUInt32(shuju, 16) * 0.1;
                     break;
                 case "DTM710810860":
                     // Same word order, taken from characters 38-45. yb_dyzl reads these same words
                     // for the EPs row of this model, so the two must move together.
                     shuju = ybds.Substring(42, 2) + ybds.Substring(44, 2) + ybds.Substring(38, 2) + ybds.Substring(40, 2);
-                    aa = Convert.ToUInt32(shuju, 16) * 0.1;
+                    dushu = Convert.ToUInt32(shuju, 16) * 0.1;
                     break;
                 case "DTS863":
                     // Characters 126-133, high word second. These are the words behind the DTS863
                     // EPs row in yb_dyzl.
                     shuju = ybds.Substring(130, 2) + ybds.Substring(132, 2) + ybds.Substring(126, 2) + ybds.Substring(128, 2);
-                    aa = Convert.ToUInt32(shuju, 16) * 0.1;
+                    dushu = Convert.ToUInt32(shuju, 16) * 0.1;
                     break;
                 case "DTM840B":
                     // Characters 102-109, high word second. These match the EPs row that yb_dyzl
                     // writes for DTM840B.
                     shuju = ybds.Substring(106, 2) + ybds.Substring(108, 2) + ybds.Substring(102, 2) + ybds.Substring(104, 2);
-                    aa = Convert.ToUInt32(shuju, 16) * 0.1;
+                    dushu = Convert.ToUInt32(shuju, 16) * 0.1;
                     break;
                 case "DLT645-1997":
                     // DL/T645 sends value bytes least significant first with 0x33 added to each.
@@ -497,7 +497,7 @@ namespace norreno
                     // Convert.ToUInt32 without a base parses decimal, which is what turns the BCD
                     // digits into a number: "00012345" is 12345, times 0.01 is 123.45. A nibble of
                     // A-F left after removing the offset makes this throw FormatException.
-                    aa = Convert.ToUInt32(shuju) * 0.01;
+                    dushu = Convert.ToUInt32(shuju) * 0.01;
                     break;
                 case "DLT645-2007":
                     // The 2007 reply carries a four-byte data identifier instead of two, so the
@@ -508,10 +508,10 @@ namespace norreno
                             String.Format("{0:X2}", (Convert.ToInt32(ybds.Substring(30, 2), 16) - 0x33)) +
                             String.Format("{0:X2}", (Convert.ToInt32(ybds.Substring(28, 2), 16) - 0x33));
 
-                    aa = Convert.ToUInt32(shuju) * 0.01;
+                    dushu = Convert.ToUInt32(shuju) * 0.01;
                     break;
             }
-            return aa;
+            return dushu;
         }
         //表电量
         public string yb_dyzl(string yb_xh, string ybds, string time1, string yb_id, int ct, int pt)
@@ -527,7 +527,7 @@ namespace norreno
             string yb_dun;
             string yb_nan;
             string yb_bits;
-            double eppp;
+            double eps_zhi;
 
             switch (yb_xh)
             {
@@ -2124,11 +2124,11 @@ namespace norreno
                     // residual-current row (raw × 0.001); "00" and "11" add nothing. Example: 0x96
                     // = 1001 0110 makes channel 1 "10" a current, channels 2 and 3 "01"
                     // temperatures, and channel 4 "10" a current.
-                    int RLH_const = Convert.ToUInt16((ybds.Substring(292, 2)), 16);
+                    int RLH_byte = Convert.ToUInt16((ybds.Substring(292, 2)), 16);
                     // The higher bit is read first so the two-character string spells the field as
                     // written in binary: bit 1 then bit 0.
-                    int z_bit0 = getIntegerSomeBit(RLH_const, 1); //取得第1位
-                    int z_bit1 = getIntegerSomeBit(RLH_const, 0); //取得第0位 
+                    int z_bit0 = getIntegerSomeBit(RLH_byte, 1); //取得第1位
+                    int z_bit1 = getIntegerSomeBit(RLH_byte, 0); //取得第0位 
                     yb_bits = z_bit0.ToString() + z_bit1.ToString();
                     if (yb_bits == "01")
                     {
@@ -2154,8 +2154,8 @@ namespace norreno
                     }
 
                     // Channel 2 uses bits 3 and 2 and its value at characters 310-313.
-                    int z_bit2 = getIntegerSomeBit(RLH_const, 3);  //取得第3位
-                    int z_bit3 = getIntegerSomeBit(RLH_const, 2);  //取得第2位
+                    int z_bit2 = getIntegerSomeBit(RLH_byte, 3);  //取得第3位
+                    int z_bit3 = getIntegerSomeBit(RLH_byte, 2);  //取得第2位
                     yb_bits = z_bit2.ToString() + z_bit3.ToString();
                     if (yb_bits == "01")
                     {
@@ -2175,8 +2175,8 @@ namespace norreno
                     }
 
                     // Channel 3 uses bits 5 and 4 and its value at characters 314-317.
-                    int z_bit4 = getIntegerSomeBit(RLH_const, 5);  //取得第5位
-                    int z_bit5 = getIntegerSomeBit(RLH_const, 4);  //取得第4位
+                    int z_bit4 = getIntegerSomeBit(RLH_byte, 5);  //取得第5位
+                    int z_bit5 = getIntegerSomeBit(RLH_byte, 4);  //取得第4位
                     yb_bits = z_bit4.ToString() + z_bit5.ToString();
                     if (yb_bits == "01")
                     {
@@ -2195,8 +2195,8 @@ namespace norreno
                         sql_shuzu = sql_shuzu + ",('" + yb_id + "','" + time1 + "','" + yb_dl + "','" + yb_dun + "','" + yb_nan + "')";
                     }
                     // Channel 4 uses bits 7 and 6 and its value at characters 318-321.
-                    int z_bit6 = getIntegerSomeBit(RLH_const, 7);  //取得第7位
-                    int z_bit7 = getIntegerSomeBit(RLH_const, 6);  //取得第6位
+                    int z_bit6 = getIntegerSomeBit(RLH_byte, 7);  //取得第7位
+                    int z_bit7 = getIntegerSomeBit(RLH_byte, 6);  //取得第6位
                     yb_bits = z_bit6.ToString() + z_bit7.ToString();
                     if (yb_bits == "01")
                     {
@@ -2215,11 +2215,11 @@ namespace norreno
                         sql_shuzu = sql_shuzu + ",('" + yb_id + "','" + time1 + "','" + yb_dl + "','" + yb_dun + "','" + yb_nan + "')";
                     }
 
-                    // RLH_const is reused for slave 2. Every slave 1 check above has already read
+                    // RLH_byte is reused for slave 2. Every slave 1 check above has already read
                     // it, so overwriting it here must stay after the last slave 1 channel.
-                    RLH_const = Convert.ToUInt16((ybds.Substring(296, 2)), 16);
-                    int z2_bit0 = getIntegerSomeBit(RLH_const, 1); //取得第1位
-                    int z2_bit1 = getIntegerSomeBit(RLH_const, 0); //取得第0位 
+                    RLH_byte = Convert.ToUInt16((ybds.Substring(296, 2)), 16);
+                    int z2_bit0 = getIntegerSomeBit(RLH_byte, 1); //取得第1位
+                    int z2_bit1 = getIntegerSomeBit(RLH_byte, 0); //取得第0位 
                     yb_bits = z2_bit0.ToString() + z2_bit1.ToString();
                     if (yb_bits == "01")
                     {
@@ -2240,8 +2240,8 @@ namespace norreno
                     }
 
                     // Slave 2 channel 2: bits 3 and 2, value at 326-329.
-                    int z2_bit2 = getIntegerSomeBit(RLH_const, 3);  //取得第3位
-                    int z2_bit3 = getIntegerSomeBit(RLH_const, 2);  //取得第2位
+                    int z2_bit2 = getIntegerSomeBit(RLH_byte, 3);  //取得第3位
+                    int z2_bit3 = getIntegerSomeBit(RLH_byte, 2);  //取得第2位
                     yb_bits = z2_bit2.ToString() + z2_bit3.ToString();
                     if (yb_bits == "01")
                     {
@@ -2261,8 +2261,8 @@ namespace norreno
                     }
 
                     // Slave 2 channel 3: bits 5 and 4, value at 330-333.
-                    int z2_bit4 = getIntegerSomeBit(RLH_const, 5);  //取得第5位
-                    int z2_bit5 = getIntegerSomeBit(RLH_const, 4);  //取得第4位
+                    int z2_bit4 = getIntegerSomeBit(RLH_byte, 5);  //取得第5位
+                    int z2_bit5 = getIntegerSomeBit(RLH_byte, 4);  //取得第4位
                     yb_bits = z2_bit4.ToString() + z2_bit5.ToString();
                     if (yb_bits == "01")
                     {
@@ -2281,8 +2281,8 @@ namespace norreno
                         sql_shuzu = sql_shuzu + ",('" + yb_id + "','" + time1 + "','" + yb_dl + "','" + yb_dun + "','" + yb_nan + "')";
                     }
                     // Slave 2 channel 4: bits 7 and 6, value at 334-337.
-                    int z2_bit6 = getIntegerSomeBit(RLH_const, 7);  //取得第7位
-                    int z2_bit7 = getIntegerSomeBit(RLH_const, 6);  //取得第6位
+                    int z2_bit6 = getIntegerSomeBit(RLH_byte, 7);  //取得第7位
+                    int z2_bit7 = getIntegerSomeBit(RLH_byte, 6);  //取得第6位
                     yb_bits = z2_bit6.ToString() + z2_bit7.ToString();
                     if (yb_bits == "01")
                     {
@@ -2301,10 +2301,10 @@ namespace norreno
                         sql_shuzu = sql_shuzu + ",('" + yb_id + "','" + time1 + "','" + yb_dl + "','" + yb_dun + "','" + yb_nan + "')";
                     }
 
-                    // RLH_const is reused again for slave 3, after the last slave 2 check.
-                    RLH_const = Convert.ToUInt16((ybds.Substring(300, 2)), 16);
-                    int z3_bit0 = getIntegerSomeBit(RLH_const, 1); //取得第1位
-                    int z3_bit1 = getIntegerSomeBit(RLH_const, 0); //取得第0位 
+                    // RLH_byte is reused again for slave 3, after the last slave 2 check.
+                    RLH_byte = Convert.ToUInt16((ybds.Substring(300, 2)), 16);
+                    int z3_bit0 = getIntegerSomeBit(RLH_byte, 1); //取得第1位
+                    int z3_bit1 = getIntegerSomeBit(RLH_byte, 0); //取得第0位 
                     yb_bits = z3_bit0.ToString() + z3_bit1.ToString();
                     if (yb_bits == "01")
                     {
@@ -2325,8 +2325,8 @@ namespace norreno
                     }
 
                     // Slave 3 channel 2: bits 3 and 2, value at 342-345.
-                    int z3_bit2 = getIntegerSomeBit(RLH_const, 3);  //取得第3位
-                    int z3_bit3 = getIntegerSomeBit(RLH_const, 2);  //取得第2位
+                    int z3_bit2 = getIntegerSomeBit(RLH_byte, 3);  //取得第3位
+                    int z3_bit3 = getIntegerSomeBit(RLH_byte, 2);  //取得第2位
                     yb_bits = z3_bit2.ToString() + z3_bit3.ToString();
                     if (yb_bits == "01")
                     {
@@ -2346,8 +2346,8 @@ namespace norreno
                     }
 
                     // Slave 3 channel 3: bits 5 and 4, value at 346-349.
-                    int z3_bit4 = getIntegerSomeBit(RLH_const, 5);  //取得第5位
-                    int z3_bit5 = getIntegerSomeBit(RLH_const, 4);  //取得第4位
+                    int z3_bit4 = getIntegerSomeBit(RLH_byte, 5);  //取得第5位
+                    int z3_bit5 = getIntegerSomeBit(RLH_byte, 4);  //取得第4位
                     yb_bits = z3_bit4.ToString() + z3_bit5.ToString();
                     if (yb_bits == "01")
                     {
@@ -2366,8 +2366,8 @@ namespace norreno
                         sql_shuzu = sql_shuzu + ",('" + yb_id + "','" + time1 + "','" + yb_dl + "','" + yb_dun + "','" + yb_nan + "')";
                     }
                     // Slave 3 channel 4: bits 7 and 6, value at 350-353.
-                    int z3_bit6 = getIntegerSomeBit(RLH_const, 7);  //取得第7位
-                    int z3_bit7 = getIntegerSomeBit(RLH_const, 6);  //取得第6位
+                    int z3_bit6 = getIntegerSomeBit(RLH_byte, 7);  //取得第7位
+                    int z3_bit7 = getIntegerSomeBit(RLH_byte, 6);  //取得第6位
                     yb_bits = z3_bit6.ToString() + z3_bit7.ToString();
                     if (yb_bits == "01")
                     {
@@ -2397,8 +2397,8 @@ namespace norreno
                                 String.Format("{0:X2}", Convert.ToInt32(ybds.Substring(26, 2), 16) - 0x33) +
                                 String.Format("{0:X2}", Convert.ToInt32(ybds.Substring(24, 2), 16) - 0x33));
                     // Decimal parse of BCD digits, then × 0.01: "00012345" gives 123.45.
-                    eppp = Convert.ToUInt32(yb_dl) * 0.01;
-                    yb_dl = eppp.ToString("f2");
+                    eps_zhi = Convert.ToUInt32(yb_dl) * 0.01;
+                    yb_dl = eps_zhi.ToString("f2");
 
                     yb_dun = "EPs";
                     yb_nan = "有功电度";
@@ -2413,8 +2413,8 @@ namespace norreno
                                 String.Format("{0:X2}", Convert.ToInt32(ybds.Substring(32, 2), 16) - 0x33) +
                                 String.Format("{0:X2}", Convert.ToInt32(ybds.Substring(30, 2), 16) - 0x33) +
                                 String.Format("{0:X2}", Convert.ToInt32(ybds.Substring(28, 2), 16) - 0x33));
-                    eppp = Convert.ToUInt32(yb_dl) * 0.01;
-                    yb_dl = eppp.ToString("f2");
+                    eps_zhi = Convert.ToUInt32(yb_dl) * 0.01;
+                    yb_dl = eps_zhi.ToString("f2");
 
                     yb_dun = "EPs";
                     yb_nan = "有功电度";
@@ -2468,7 +2468,7 @@ namespace norreno
         /// </summary>
         /// <param name="hexString">string</param>
         /// <returns></returns>
-        private static byte[] strToToHexByte(string hexString)
+        private static byte[] strToHexByte(string hexString)
         {
             // Spaces are dropped, so "01 03" parses the same as "0103". Each remaining pair
             // becomes one byte, and hex digits may be either case.
@@ -2499,13 +2499,13 @@ namespace norreno
         }
 
         /// <summary>
-        /// Returns bit number _Mask of _Resource as 0 or 1, counting from 0 at the least
-        /// significant end. Example: 0x96 with _Mask 1 gives 0x96 &gt;&gt; 1 = 0x4B, then &amp; 1 =
+        /// Returns bit number _Bit of _Resource as 0 or 1, counting from 0 at the least
+        /// significant end. Example: 0x96 with _Bit 1 gives 0x96 &gt;&gt; 1 = 0x4B, then &amp; 1 =
         /// 1.
         /// </summary>
-        public static int getIntegerSomeBit(int _Resource, int _Mask)
+        public static int getIntegerSomeBit(int _Resource, int _Bit)
         {
-            return (_Resource >> _Mask) & 1;
+            return (_Resource >> _Bit) & 1;
         }
     }
 
